@@ -71,6 +71,14 @@ namespace test01_2011_03_25_serial_port2
         //====================Update UI Real-time =================
         public void my_updata1()
         {
+            if (CB_RecivedDataFormat.Checked)
+            {
+                LB_RData.Items.Add(System.Text.Encoding.ASCII.GetString(ReadByte));
+            }
+            else
+            {
+                LB_RData.Items.Add(BitConverter.ToString(ReadByte).Replace("-", " "));
+            }
         }
 
         public void Updata_UI1()
@@ -610,6 +618,76 @@ namespace test01_2011_03_25_serial_port2
             }
         }
 
+        private void button1_Click(object sender, EventArgs e)   //Button_Send_Click
+        {
+            try
+            {
+                Send_Data(TB_TData.Text);
+            }
+            catch (Exception erre)
+            {
+                MessageBox.Show(erre.Message);
+            }
+        }
+
+        //==================== Send one command with the General Settings =================
+        private void Send_Data(string data)
+        {
+            byte[] value;
+            byte[] frame;
+            int i;
+            int check = 0;
+
+            if (RB_RTU.Checked)   // RTU : "11 03 00 0F 00 01"
+            {
+                value = Array.ConvertAll(data.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries), s => Convert.ToByte(s, 16));
+                frame = value;
+                if (CB_AddLRC.Checked)   // CRC-16 (Modbus), low byte first
+                {
+                    check = 0xFFFF;
+                    foreach (byte b in value)
+                    {
+                        check ^= b;
+                        for (i = 0; i < 8; i++)
+                        {
+                            check = ((check & 1) != 0) ? ((check >> 1) ^ 0xA001) : (check >> 1);
+                        }
+                    }
+                    frame = new byte[value.Length + 2];
+                    value.CopyTo(frame, 0);
+                    frame[value.Length] = (byte)check;
+                    frame[value.Length + 1] = (byte)(check >> 8);
+                }
+                serialPort1.Write(frame, 0, frame.Length);
+                LB_TData.Items.Add(BitConverter.ToString(frame).Replace("-", " "));
+            }
+            else                  // ASCII : "1103000F0001"
+            {
+                for (i = 0; i < data.Length; i += 2)
+                {
+                    check += Convert.ToByte(data.Substring(i, 2), 16);
+                }
+                data = (CB_AddStartByte.Checked ? ":" : "") + data
+                     + (CB_AddLRC.Checked ? ((byte)-check).ToString("X2") : "")   // LRC = two's complement of the byte sum
+                     + (CB_AddEndBytes.Checked ? "\r\n" : "");
+                serialPort1.Write(data);
+                LB_TData.Items.Add(data);
+            }
+        }
+
+        private void serialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
+        {
+            try
+            {
+                ReadByte = new byte[serialPort1.BytesToRead];
+                serialPort1.Read(ReadByte, 0, ReadByte.Length);
+                Updata_UI1();
+            }
+            catch (Exception erre)
+            {
+                MessageBox.Show(erre.Message);
+            }
+        }
        
         private void BT_CloseCom_Click(object sender, EventArgs e)
         {
@@ -617,6 +695,7 @@ namespace test01_2011_03_25_serial_port2
             {
                 if (serialPort1.IsOpen)
                 {
+                    if (serialPort1.BytesToRead > 0)   // with nothing to read, Mono's ReadExisting waits for data
                     release_data_string = serialPort1.ReadExisting();  //release the buffer.
                     serialPort1.Close();
                 }
@@ -648,6 +727,7 @@ namespace test01_2011_03_25_serial_port2
             {
                if (serialPort1.IsOpen)
                {
+                   if (serialPort1.BytesToRead > 0)   // with nothing to read, Mono's ReadExisting waits for data
                    release_data_string = serialPort1.ReadExisting();  //release the buffer.
                    serialPort1.Close();
                }
@@ -882,6 +962,59 @@ namespace test01_2011_03_25_serial_port2
                 MessageBox.Show(erre.Message);
              }
          }
+
+        //==================== Command List file ( .CL : "command,wait ms" a line ) =================
+        private void OpenCmdListFile(string path)
+        {
+            String[] lines = File.ReadAllLines(path);
+            String[] item;
+            Struct_CMDList cmd;
+            List<Struct_CMDList> cmd_list = new List<Struct_CMDList>();
+
+            foreach (String line in lines)
+            {
+                item = line.Split(',');
+                if (item.Length != 2)
+                {
+                    throw new FormatException("Command list line is not \"command,wait\" : " + line);
+                }
+                cmd.CMD = item[0];
+                cmd.Delay = Convert.ToInt32(item[1]);
+                cmd_list.Add(cmd);
+            }
+            Module1.G_Cmd_List = cmd_list;
+            LB_CmdList.Items.Clear();
+            LB_CmdList.Items.AddRange(lines);
+        }
+
+        //==================== Command List loop (timer1, every 1 ms) =================
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Module1.G_Cmd_Pointer > 0 && (int)(Module1.G_Timer_Tick - (uint)Environment.TickCount) > 0)
+                {
+                    return;   // the wait of the last command sent is not over
+                }
+                if (Module1.G_Cmd_Pointer >= Module1.G_Cmd_List.Count)   // the list is done
+                {
+                    if (!CB_Cycle.Checked)
+                    {
+                        BT_Start_Stop_Click(sender, e);
+                        return;
+                    }
+                    Module1.G_Cmd_Pointer = 0;
+                }
+                Send_Data(Module1.G_Cmd_List[(int)Module1.G_Cmd_Pointer].CMD);
+                Module1.G_Timer_Tick = (uint)Environment.TickCount + (uint)Module1.G_Cmd_List[(int)Module1.G_Cmd_Pointer].Delay;   // ms tick when the next may go
+                Module1.G_Cmd_Pointer++;
+            }
+            catch (Exception erre)
+            {
+                BT_Start_Stop_Click(sender, e);
+                MessageBox.Show(erre.Message);
+            }
+        }
 
 
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
@@ -1314,5 +1316,52 @@ namespace test01_2011_03_25_serial_port2
 			eju((fe*)((nint)_this + 16), *(int*)((nint)_this + 8), _Val);
 			*(int*)((nint)_this + 8) = *(int*)((nint)_this + 8) + 36;
 		}
+		
+		//==================== own code: start, settings and command list =================
+		internal static uint G_Timer_Tick;
+		
+		internal static uint G_Cmd_Pointer;
+		
+		internal static List<Struct_CMDList> G_Cmd_List = new List<Struct_CMDList>();
+		
+		// 0..8 : ComPort, BaudRate, RTU, ASCII, AddStartByte, AddLRC, AddEndBytes, RecivedDataFormat, Cycle
+		internal static int[] tmUART_Value = new int[9];
+		
+		[STAThread]
+		internal static int Main(string[] args)
+		{
+			return main(args);
+		}
+		
+		internal static void tmUART_SetValue(int index, int value)
+		{
+			tmUART_Value[index] = value;
+		}
+		
+		internal static int tmUART_GetValue(int index)
+		{
+			return tmUART_Value[index];
+		}
+		
+		internal static void tmUART_SaveInitialFile(string name)
+		{
+			File.WriteAllLines(name, Array.ConvertAll(tmUART_Value, Convert.ToString));
+		}
+		
+		internal static void tmUART_OpenInitialFile(string name)
+		{
+			string[] lines = File.ReadAllLines(name);
+			for (int i = 0; i < tmUART_Value.Length; i++)
+			{
+				tmUART_Value[i] = Convert.ToInt32(lines[i]);
+			}
+		}
+	}
+	
+	// one line of a .CL file : the command as typed in Transmit Data, and the wait (ms) before the next one
+	internal struct Struct_CMDList
+	{
+		public string CMD;
+		public int Delay;
 	}
 }
