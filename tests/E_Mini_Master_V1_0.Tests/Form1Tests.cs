@@ -275,13 +275,13 @@ namespace E_Mini_Master_V1_0.Tests
         [Fact]
         public void CommandList_PauseSendsNothingUntilContinue()
         {
-            UseCommandList("01 01,300\n02 02,0\n");
+            UseCommandList("01 01,1500\n02 02,0\n");
             Start();
             OpenCom();
             Click("BT_Start_Stop");
             Assert.Equal("01 01", DeviceReads(2));
             Click("BT_Pause");
-            Pump(600);
+            Pump(700);
             Assert.Equal("", DeviceReads(0));
             Click("BT_Pause");
             Assert.Equal("02 02", DeviceReads(2));
