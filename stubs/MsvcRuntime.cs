@@ -106,7 +106,7 @@ namespace test01_2011_03_25_serial_port2
         internal static int _atexit_m_appdomain(delegate*<void> _Function)
         {
             IntPtr function = (IntPtr)_Function;
-            AppDomain.CurrentDomain.DomainUnload += (sender, e) => ((delegate*<void>)function)();
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => ((delegate*<void>)function)();
             return 0;
         }
         internal static int _Tolower(int _Ch, _Ctypevec* _Ctype) { return _Ch >= 'A' && _Ch <= 'Z' ? _Ch + 32 : _Ch; }
