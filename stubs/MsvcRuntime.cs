@@ -140,7 +140,7 @@ namespace test01_2011_03_25_serial_port2
 
         // ---- locale and ctype ----
         internal static void fyu(locale.facet* _this) { }
-        internal static void eiv(locale.facet* _this) { if (_this != null) free(_this); }
+        internal static void eiv(locale.facet* _this) { free(_this); }
         internal static locale.facet* duu(locale.facet* _this) { return null; }
         internal static void* fzk() { if (G_Global_Locale == null) G_Global_Locale = memset(malloc(64u), 0, 64u); return G_Global_Locale; }
         internal static void* fyx() { return fzk(); }
