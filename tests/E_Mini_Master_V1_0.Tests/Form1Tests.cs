@@ -275,7 +275,7 @@ namespace E_Mini_Master_V1_0.Tests
         [Fact]
         public void CommandList_PauseSendsNothingUntilContinue()
         {
-            UseCommandList("01 01,1500\n02 02,0\n");
+            UseCommandList("01 01,300\n02 02,0\n");
             Start();
             OpenCom();
             Click("BT_Start_Stop");
