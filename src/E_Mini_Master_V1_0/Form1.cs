@@ -56,6 +56,7 @@ namespace test01_2011_03_25_serial_port2
         private System.IO.Ports.SerialPort serialPort1;
         private System.ComponentModel.IContainer components;
         private byte[] ReadByte;
+        private System.Collections.Concurrent.ConcurrentQueue<byte[]> ReadQueue = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();   // each read of serialPort1_DataReceived, in order, for my_updata1
         private CheckBox CB_AddStartByte;
         private ToolStripMenuItem helpToolStripMenuItem;
         private ToolStripMenuItem aboutVersionToolStripMenuItem;
@@ -71,6 +72,7 @@ namespace test01_2011_03_25_serial_port2
         //====================Update UI Real-time =================
         public void my_updata1()
         {
+            ReadQueue.TryDequeue(out ReadByte);   // the oldest read not shown yet
             if (CB_RecivedDataFormat.Checked)
             {
                 LB_RData.Items.Add(System.Text.Encoding.ASCII.GetString(ReadByte));
@@ -679,8 +681,9 @@ namespace test01_2011_03_25_serial_port2
         {
             try
             {
-                ReadByte = new byte[serialPort1.BytesToRead];
-                serialPort1.Read(ReadByte, 0, ReadByte.Length);
+                byte[] read = new byte[serialPort1.BytesToRead];
+                serialPort1.Read(read, 0, read.Length);
+                ReadQueue.Enqueue(read);
                 Updata_UI1();
             }
             catch (Exception erre)
@@ -785,13 +788,20 @@ namespace test01_2011_03_25_serial_port2
 
             try
             {
-                input_line1 = ("cmdpath.txt");
-                sr = new StreamReader(input_line1);
-                input_line1 = sr.ReadLine();
-                CMD_File_Name.Text = input_line1;
-                sr.Close();
+                try   // without a command list, the settings below still load
+                {
+                    input_line1 = ("cmdpath.txt");
+                    sr = new StreamReader(input_line1);
+                    input_line1 = sr.ReadLine();
+                    CMD_File_Name.Text = input_line1;
+                    sr.Close();
 
-                OpenCmdListFile(CMD_File_Name.Text);
+                    OpenCmdListFile(CMD_File_Name.Text);
+                }
+                catch (Exception erre)
+                {
+                    MessageBox.Show(erre.Message);
+                }
 
                 Module1.tmUART_OpenInitialFile("int.txt");
                 TB_ComPort.Text = Convert.ToString(Module1.tmUART_GetValue(0));

@@ -128,6 +128,17 @@ namespace E_Mini_Master_V1_0.Tests
             Assert.False(Get<RadioButton>("RB_RTU").Checked);
             Assert.True(Get<CheckBox>("CB_Cycle").Checked);
             Assert.False(Get<CheckBox>("CB_AddLRC").Checked);
+            // no command list kept: no cmdpath.txt, then the empty path that closing writes
+            Window.Close();
+            File.Delete("cmdpath.txt");
+            for (int run = 0; run < 2; run++)
+            {
+                Start();
+                Assert.Equal("19200", Get<TextBox>("TB_BaudRate").Text);
+                Assert.True(Get<CheckBox>("CB_Cycle").Checked);
+                Assert.False(Get<Button>("BT_Start_Stop").Enabled);
+                Window.Close();
+            }
         }
 
         [Fact]
@@ -220,7 +231,14 @@ namespace E_Mini_Master_V1_0.Tests
             Pump(300);
             dataReceived.Invoke(Window, new object[] { null, null });
             Pump(200);
-            Assert.Equal(new[] { "11 03 02 00 2A F8 58", "OK" }, Items(Get<ListBox>("LB_RData")));
+            Device.Write("A");
+            Thread.Sleep(300);   // two receive events before the window updates
+            dataReceived.Invoke(Window, new object[] { null, null });
+            Device.Write("B");
+            Thread.Sleep(300);
+            dataReceived.Invoke(Window, new object[] { null, null });
+            Pump(200);
+            Assert.Equal(new[] { "11 03 02 00 2A F8 58", "OK", "A", "B" }, Items(Get<ListBox>("LB_RData")));
             Click("Button_Clear_RData");
             Assert.Empty(Get<ListBox>("LB_RData").Items);
             Assert.Empty(Messages);
