@@ -1,6 +1,6 @@
 // Stand-in for the MSVC C++ runtime (msvcr/msvcp) that the decompiled C++/CLI part of Module1 calls.
 // Outside code that can't be had here: the C runtime functions do their real work; the C++ library
-// internals, named as the decompiler left them, get the plainest body that fits. No job runs through them.
+// internals, named from their use in Module1, get the plainest body that fits. No job runs through them.
 using System;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -24,31 +24,25 @@ namespace std
     internal struct _Mutex { }
     internal struct _Timevec { }
     internal struct _Ctypevec { }
+    internal struct _Yarn<T> { }
+    internal struct allocator<T> { }
     internal struct bad_alloc { }
     internal struct bad_array_new_length { }
-    internal struct bc { }
+    internal struct basic_ios<T> { }
+    internal struct basic_streambuf<T> { }
+    internal struct basic_string<T> { }
+    internal struct codecvt<T> { }
     internal struct codecvt_base { }
+    internal struct ctype<T> { }
     internal struct domain_error { }
     internal struct du { }
-    internal struct dv { }
-    internal struct dw { }
-    internal struct dx { }
-    internal struct dy { }
-    internal struct dz { }
     internal struct ee { }
     internal struct eg { }
-    internal struct eh { }
-    internal struct ej { }
-    internal struct ek { }
-    internal struct en { }
-    internal struct eq { }
-    internal struct er { }
     internal struct error_category { }
     internal struct error_code { }
     internal struct error_condition { }
-    internal struct et { }
     internal struct exception { }
-    internal struct fe { }
+    internal struct fpos { }
     internal struct invalid_argument { }
     internal struct length_error { }
     internal struct logic_error { }
@@ -59,6 +53,7 @@ namespace std
     internal struct system_error { }
     internal struct type_info { }
     internal struct underflow_error { }
+    internal struct vector<T> { }
     internal struct locale { internal struct id { } internal struct facet { } }
     internal struct ios_base { internal struct failure { } }
     internal struct eb { internal struct sentry { } internal struct _Sentry_base { } }
@@ -79,11 +74,11 @@ namespace test01_2011_03_25_serial_port2
 {
     internal unsafe partial class Module1
     {
-        internal static vc_attributes.YesNoMaybe bcu, bcs, bcq;
-        internal static vc_attributes.AccessType bco, bcm, bck, bci;
-        internal static double bcg, bce;
-        internal static int btl, aue;
-        internal static long cax = -1L;
+        internal static vc_attributes.YesNoMaybe AttributeYes, AttributeNo, AttributeMaybe;
+        internal static vc_attributes.AccessType AccessNoAccess, AccessRead, AccessWrite, AccessReadWrite;
+        internal static double Infinity, InfinityCopy;
+        internal static int LocaleIdCount, aue;
+        internal static long BadOffset = -1L;
 
         private static readonly object G_Runtime_Lock = new object();
         private static void* G_Global_Locale;
@@ -123,55 +118,55 @@ namespace test01_2011_03_25_serial_port2
         internal static void* @new(uint _Size, _DebugHeapTag_t* _Tag, sbyte* _File, int _Line) { return malloc(_Size); }
 
         // ---- C++ library internals: locks and mutexes ----
-        internal static void ksf(_Lockit* _this, int _Kind) { Monitor.Enter(G_Runtime_Lock); }
-        internal static void ksf(int _Kind) { Monitor.Enter(G_Runtime_Lock); }
-        internal static void kse(_Lockit* _this) { Monitor.Exit(G_Runtime_Lock); }
-        internal static void kse(int _Kind) { Monitor.Exit(G_Runtime_Lock); }
-        internal static void fko(_Mutex* _this) { }
-        internal static void fkp(_Mutex* _this) { }
-        internal static void fkq(_Mutex* _this) { Monitor.Enter(G_Runtime_Lock); }
-        internal static void fkr(_Mutex* _this) { Monitor.Exit(G_Runtime_Lock); }
+        internal static void _Lockit_ctor(_Lockit* _this, int _Kind) { Monitor.Enter(G_Runtime_Lock); }
+        internal static void _Lockit_ctor(int _Kind) { Monitor.Enter(G_Runtime_Lock); }
+        internal static void _Lockit_dtor(_Lockit* _this) { Monitor.Exit(G_Runtime_Lock); }
+        internal static void _Lockit_dtor(int _Kind) { Monitor.Exit(G_Runtime_Lock); }
+        internal static void _Mutex_ctor(_Mutex* _this) { }
+        internal static void _Mutex_dtor(_Mutex* _this) { }
+        internal static void _Mutex_Lock(_Mutex* _this) { Monitor.Enter(G_Runtime_Lock); }
+        internal static void _Mutex_Unlock(_Mutex* _this) { Monitor.Exit(G_Runtime_Lock); }
 
         // ---- exceptions and containers ----
-        internal static void dro(bad_alloc* _this) { drh((exception*)_this); }
-        internal static void drh(exception* _this) { ExceptionTidy(_this); }
-        internal static void dtd(_Container_base12* _this) { }
-        internal static void dsw(_Iterator_base12* _this, _Iterator_base12* _Right) { }
+        internal static void BadAllocDestruct(bad_alloc* _this) { ExceptionDestruct((exception*)_this); }
+        internal static void ExceptionDestruct(exception* _this) { ExceptionTidy(_this); }
+        internal static void ContainerBaseOrphanAll(_Container_base12* _this) { }
+        internal static void IteratorBaseAssign(_Iterator_base12* _this, _Iterator_base12* _Right) { }
 
         // ---- locale and ctype ----
-        internal static void fyu(locale.facet* _this) { }
-        internal static void eiv(locale.facet* _this) { free(_this); }
-        internal static locale.facet* duu(locale.facet* _this) { return null; }
-        internal static void* fzk() { if (G_Global_Locale == null) G_Global_Locale = memset(malloc(64u), 0, 64u); return G_Global_Locale; }
-        internal static void* fyx() { return fzk(); }
-        internal static void glf(sbyte* _Table) { free(_Table); }
-        internal static char dwz(dy* _this, sbyte _Byte) { return (char)(byte)_Byte; }
-        internal static sbyte dxb(dy* _this, char _Ch, sbyte _Dflt) { return _Ch < 256 ? (sbyte)_Ch : _Dflt; }
-        internal static ushort dxl(dz* _this, sbyte _Byte) { return (byte)_Byte; }
-        internal static sbyte dxn(dz* _this, ushort _Ch, sbyte _Dflt) { return _Ch < 256 ? (sbyte)_Ch : _Dflt; }
-        internal static error_category* gok() { if (G_Iostream_Category == null) G_Iostream_Category = malloc(4u); return (error_category*)G_Iostream_Category; }
+        internal static void FacetRegisterAtExit(locale.facet* _this) { }
+        internal static void FacetDelete(locale.facet* _this) { free(_this); }
+        internal static locale.facet* FacetDecref(locale.facet* _this) { return null; }
+        internal static void* LocaleInit() { if (G_Global_Locale == null) G_Global_Locale = memset(malloc(64u), 0, 64u); return G_Global_Locale; }
+        internal static void* LocaleGetGlobal() { return LocaleInit(); }
+        internal static void DeleteArray(sbyte* _Table) { free(_Table); }
+        internal static char WideCtypeDoWiden(ctype<char>* _this, sbyte _Byte) { return (char)(byte)_Byte; }
+        internal static sbyte WideCtypeDoNarrow(ctype<char>* _this, char _Ch, sbyte _Dflt) { return _Ch < 256 ? (sbyte)_Ch : _Dflt; }
+        internal static ushort UShortCtypeDoWiden(ctype<ushort>* _this, sbyte _Byte) { return (byte)_Byte; }
+        internal static sbyte UShortCtypeDoNarrow(ctype<ushort>* _this, ushort _Ch, sbyte _Dflt) { return _Ch < 256 ? (sbyte)_Ch : _Dflt; }
+        internal static error_category* IostreamCategory() { if (G_Iostream_Category == null) G_Iostream_Category = malloc(4u); return (error_category*)G_Iostream_Category; }
 
         // ---- streams and strings ----
-        internal static void dyl(ios_base* _this, int _State, bool _Reraise) { *(int*)((nint)((nint)_this + 8) + 4) = _State; }
-        internal static void eev(ej* _this, int _State, bool _Reraise) { dyl((ios_base*)_this, _State, _Reraise); }
-        internal static void eaq(eb._Sentry_base* _this) { }
-        internal static void ecy(eg* _this) { }
-        internal static void eag(ej* _this) { }
-        internal static void dzt(bc* _this) { }
-        internal static void dzu(bc* _this) { }
-        internal static bc* eel(bc* _this, sbyte* _Ptr) { return _this; }
-        internal static bc* eem(bc* _this, bc* _Right) { return _this; }
-        internal static sbyte* eeo(bc* _this) { return (sbyte*)_this; }
-        internal static void eab(eh* _this, sbyte* _Right) { }
-        internal static void eeu(eh* _this) { }
-        internal static void egx(er* _this, long _Off) { *(long*)_this = _Off; }
+        internal static void IosClear(ios_base* _this, int _State, bool _Reraise) { *(int*)((nint)((nint)_this + 8) + 4) = _State; }
+        internal static void StreamClear(basic_ios<sbyte>* _this, int _State, bool _Reraise) { IosClear((ios_base*)_this, _State, _Reraise); }
+        internal static void SentryBaseDestruct(eb._Sentry_base* _this) { }
+        internal static void StreamDestruct(eg* _this) { }
+        internal static void BasicIosDestruct(basic_ios<sbyte>* _this) { }
+        internal static void StringConstruct(basic_string<sbyte>* _this) { }
+        internal static void StringDestruct(basic_string<sbyte>* _this) { }
+        internal static basic_string<sbyte>* StringAssignFrom(basic_string<sbyte>* _this, sbyte* _Ptr) { return _this; }
+        internal static basic_string<sbyte>* StringAssignFrom(basic_string<sbyte>* _this, basic_string<sbyte>* _Right) { return _this; }
+        internal static sbyte* StringPointer(basic_string<sbyte>* _this) { return (sbyte*)_this; }
+        internal static void TextAssign(_Yarn<sbyte>* _this, sbyte* _Right) { }
+        internal static void TextTidy(_Yarn<sbyte>* _this) { }
+        internal static void FposConstruct(fpos* _this, long _Off) { *(long*)_this = _Off; }
 
         // ---- the command list vector ----
-        internal static bool egn(et* _this, Struct_CMDList* _Val) { return false; }
-        internal static Struct_CMDList* ejs(Struct_CMDList* _Val) { return _Val; }
-        internal static void ego(et* _this, uint _Count) { }
-        internal static void egq(et* _this, int _First, int _Last) { }
-        internal static void ejt(fe* _this, int _Ptr, int _Val) { }
-        internal static void eju(fe* _this, int _Ptr, Struct_CMDList* _Val) { }
+        internal static bool CmdVectorInside(vector<Struct_CMDList>* _this, Struct_CMDList* _Val) { return false; }
+        internal static Struct_CMDList* AddressOf(Struct_CMDList* _Val) { return _Val; }
+        internal static void CmdVectorReserve(vector<Struct_CMDList>* _this, uint _Count) { }
+        internal static void CmdVectorOrphanRange(vector<Struct_CMDList>* _this, int _First, int _Last) { }
+        internal static void CmdAllocatorConstruct(allocator<Struct_CMDList>* _this, int _Ptr, int _Val) { }
+        internal static void CmdAllocatorConstruct(allocator<Struct_CMDList>* _this, int _Ptr, Struct_CMDList* _Val) { }
     }
 }

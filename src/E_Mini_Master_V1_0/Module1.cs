@@ -13,79 +13,79 @@ namespace test01_2011_03_25_serial_port2
 	{
 		internal static void InitAttributeYes()
 		{
-			bcu = vc_attributes.YesNoMaybe.Yes;
+			AttributeYes = vc_attributes.YesNoMaybe.Yes;
 		}
 		
 		internal static void InitAttributeNo()
 		{
-			bcs = vc_attributes.YesNoMaybe.No;
+			AttributeNo = vc_attributes.YesNoMaybe.No;
 		}
 		
 		internal static void InitAttributeMaybe()
 		{
-			bcq = vc_attributes.YesNoMaybe.Maybe;
+			AttributeMaybe = vc_attributes.YesNoMaybe.Maybe;
 		}
 		
 		internal static void InitAccessNoAccess()
 		{
-			bco = vc_attributes.AccessType.NoAccess;
+			AccessNoAccess = vc_attributes.AccessType.NoAccess;
 		}
 		
 		internal static void InitAccessRead()
 		{
-			bcm = vc_attributes.AccessType.Read;
+			AccessRead = vc_attributes.AccessType.Read;
 		}
 		
 		internal static void InitAccessWrite()
 		{
-			bck = vc_attributes.AccessType.Write;
+			AccessWrite = vc_attributes.AccessType.Write;
 		}
 		
 		internal static void InitAccessReadWrite()
 		{
-			bci = vc_attributes.AccessType.ReadWrite;
+			AccessReadWrite = vc_attributes.AccessType.ReadWrite;
 		}
 		
 		internal static unsafe _Lockit* LockitConstruct(_Lockit* _this, int _Kind)
 		{
-			ksf(_this, _Kind);
+			_Lockit_ctor(_this, _Kind);
 			return _this;
 		}
 		
 		internal static unsafe void LockitDestruct(_Lockit* _object)
 		{
-			kse(_object);
+			_Lockit_dtor(_object);
 		}
 		
 		internal static unsafe _Mutex* MutexConstruct(_Mutex* _this)
 		{
-			fko(_this);
+			_Mutex_ctor(_this);
 			return _this;
 		}
 		
 		internal static unsafe void MutexDestruct(_Mutex* _object)
 		{
-			fkp(_object);
+			_Mutex_dtor(_object);
 		}
 		
 		internal static unsafe void MutexLock(_Mutex* _object)
 		{
-			fkq(_object);
+			_Mutex_Lock(_object);
 		}
 		
 		internal static unsafe void MutexUnlock(_Mutex* _object)
 		{
-			fkr(_object);
+			_Mutex_Unlock(_object);
 		}
 		
 		internal static void InitInfinity()
 		{
-			bcg = double.PositiveInfinity;
+			Infinity = double.PositiveInfinity;
 		}
 		
 		internal static void InitInfinityCopy()
 		{
-			bce = bcg;
+			InfinityCopy = Infinity;
 		}
 		
 		[SecurityCritical]
@@ -150,7 +150,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void BadArrayNewLengthDestruct(bad_array_new_length* _this)
 		{
-			dro((bad_alloc*)_this);
+			BadAllocDestruct((bad_alloc*)_this);
 		}
 		
 		[SpecialName]
@@ -397,7 +397,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void ContainerBaseDestruct(_Container_base12* _this)
 		{
-			dtd(_this);
+			ContainerBaseOrphanAll(_this);
 		}
 		
 		internal static unsafe _Iterator_base12** ContainerBaseGetFirstIterator(_Container_base12* _this)
@@ -426,7 +426,7 @@ namespace test01_2011_03_25_serial_port2
 		{
 			*(int*)_this = 0;
 			*(int*)((nint)_this + 4) = 0;
-			dsw(_this, _Right);
+			IteratorBaseAssign(_this, _Right);
 			return _this;
 		}
 		
@@ -449,7 +449,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void LogicErrorDestruct(logic_error* _this)
 		{
-			drh((exception*)_this);
+			ExceptionDestruct((exception*)_this);
 		}
 		
 		internal static unsafe void DomainErrorDestruct(domain_error* _this)
@@ -474,7 +474,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void RuntimeErrorDestruct(runtime_error* _this)
 		{
-			drh((exception*)_this);
+			ExceptionDestruct((exception*)_this);
 		}
 		
 		internal static unsafe void OverflowErrorDestruct(overflow_error* _this)
@@ -524,20 +524,20 @@ namespace test01_2011_03_25_serial_port2
 					}
 					finally
 					{
-						ksf(_Lockit);
+						_Lockit_ctor(_Lockit);
 						flag = true;
 					}
 					if (*(int*)_this == 0)
 					{
-						btl = btl + 1;
-						*(int*)_this = btl;
+						LocaleIdCount = LocaleIdCount + 1;
+						*(int*)_this = LocaleIdCount;
 					}
 				}
 				finally
 				{
 					if (flag)
 					{
-						kse(_Lockit);
+						_Lockit_dtor(_Lockit);
 					}
 				}
 			}
@@ -559,7 +559,7 @@ namespace test01_2011_03_25_serial_port2
 				}
 				finally
 				{
-					ksf(_Lockit);
+					_Lockit_ctor(_Lockit);
 					flag = true;
 				}
 				if ((uint)(*(int*)((nint)_this + 4)) < uint.MaxValue)
@@ -571,14 +571,14 @@ namespace test01_2011_03_25_serial_port2
 			{
 				if (flag)
 				{
-					kse(_Lockit);
+					_Lockit_dtor(_Lockit);
 				}
 			}
 		}
 		
 		internal static unsafe void FacetRegister(locale.facet* _this)
 		{
-			fyu(_this);
+			FacetRegisterAtExit(_this);
 		}
 		
 		internal static unsafe void* DebugNew(uint _Size, _DebugHeapTag_t* _Tag, sbyte* _File, int _Line)
@@ -594,7 +594,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void DebugDelete(void* plex)
 		{
-			eiv((locale.facet*)plex);
+			FacetDelete((locale.facet*)plex);
 		}
 		
 		[SpecialName]
@@ -607,8 +607,8 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe locale* LocaleConstruct(locale* _this)
 		{
-			*(int*)_this = (int)fzk();
-			FacetIncref((locale.facet*)fyx());
+			*(int*)_this = (int)LocaleInit();
+			FacetIncref((locale.facet*)LocaleGetGlobal());
 			return _this;
 		}
 		
@@ -616,13 +616,13 @@ namespace test01_2011_03_25_serial_port2
 		{
 			if (*(int*)_this != 0)
 			{
-				eiv(duu((locale.facet*)*(int*)_this));
+				FacetDelete(FacetDecref((locale.facet*)*(int*)_this));
 			}
 		}
 		
 		internal static unsafe sbyte* LocaleName(locale* _this)
 		{
-			sbyte* result = GetText((eh*)(*(int*)_this + 24));
+			sbyte* result = GetText((_Yarn<sbyte>*)(*(int*)_this + 24));
 			return result;
 		}
 		
@@ -646,32 +646,32 @@ namespace test01_2011_03_25_serial_port2
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool WideCodecvtAlwaysNoconv(dv* _this)
+		internal static unsafe bool WideCodecvtAlwaysNoconv(codecvt<char>* _this)
 		{
 			bool result = false;
 			return result;
 		}
 		
-		internal static unsafe int WideCodecvtMaxLength(dv* _this)
+		internal static unsafe int WideCodecvtMaxLength(codecvt<char>* _this)
 		{
 			int result = 5;
 			return result;
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool UShortCodecvtAlwaysNoconv(dw* _this)
+		internal static unsafe bool UShortCodecvtAlwaysNoconv(codecvt<ushort>* _this)
 		{
 			bool result = false;
 			return result;
 		}
 		
-		internal static unsafe int UShortCodecvtMaxLength(dw* _this)
+		internal static unsafe int UShortCodecvtMaxLength(codecvt<ushort>* _this)
 		{
 			int result = 5;
 			return result;
 		}
 		
-		internal static unsafe void CharCtypeTidy(dx* _this)
+		internal static unsafe void CharCtypeTidy(ctype<sbyte>* _this)
 		{
 			if (0 < *(int*)((nint)_this + 20))
 			{
@@ -679,36 +679,36 @@ namespace test01_2011_03_25_serial_port2
 			}
 			else if (*(int*)((nint)_this + 20) < 0)
 			{
-				glf((sbyte*)*(int*)((nint)_this + 16));
+				DeleteArray((sbyte*)*(int*)((nint)_this + 16));
 			}
 		}
 		
-		internal static unsafe sbyte CharCtypeToLower(dx* _this, sbyte _Ch)
+		internal static unsafe sbyte CharCtypeToLower(ctype<sbyte>* _this, sbyte _Ch)
 		{
 			sbyte result = unchecked((sbyte)_Tolower(unchecked((byte)_Ch), (_Ctypevec*)((nint)_this + 8)));
 			return result;
 		}
 		
-		internal static unsafe sbyte CharCtypeToUpper(dx* _this, sbyte _Ch)
+		internal static unsafe sbyte CharCtypeToUpper(ctype<sbyte>* _this, sbyte _Ch)
 		{
 			sbyte result = unchecked((sbyte)_Toupper(unchecked((byte)_Ch), (_Ctypevec*)((nint)_this + 8)));
 			return result;
 		}
 		
-		internal static unsafe sbyte CharCtypeWiden(dx* _this, sbyte _Byte)
+		internal static unsafe sbyte CharCtypeWiden(ctype<sbyte>* _this, sbyte _Byte)
 		{
 			sbyte result = _Byte;
 			return result;
 		}
 		
-		internal static unsafe sbyte CharCtypeNarrow(dx* _this, sbyte _Ch, sbyte _Dflt)
+		internal static unsafe sbyte CharCtypeNarrow(ctype<sbyte>* _this, sbyte _Ch, sbyte _Dflt)
 		{
 			sbyte result = _Ch;
 			return result;
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool WideCtypeIs(dy* _this, short _Maskval, [MarshalAs(UnmanagedType.U2)] char _Ch)
+		internal static unsafe bool WideCtypeIs(ctype<char>* _this, short _Maskval, [MarshalAs(UnmanagedType.U2)] char _Ch)
 		{
 			int result;
 			if ((_Getwctype(_Ch, (_Ctypevec*)((nint)_this + 8)) & _Maskval) != 0)
@@ -723,34 +723,34 @@ namespace test01_2011_03_25_serial_port2
 		}
 		
 		[return: MarshalAs(UnmanagedType.U2)]
-		internal static unsafe char WideCtypeToLower(dy* _this, [MarshalAs(UnmanagedType.U2)] char _Ch)
+		internal static unsafe char WideCtypeToLower(ctype<char>* _this, [MarshalAs(UnmanagedType.U2)] char _Ch)
 		{
 			char result = _Towlower(_Ch, (_Ctypevec*)((nint)_this + 8));
 			return result;
 		}
 		
 		[return: MarshalAs(UnmanagedType.U2)]
-		internal static unsafe char WideCtypeToUpper(dy* _this, [MarshalAs(UnmanagedType.U2)] char _Ch)
+		internal static unsafe char WideCtypeToUpper(ctype<char>* _this, [MarshalAs(UnmanagedType.U2)] char _Ch)
 		{
 			char result = _Towupper(_Ch, (_Ctypevec*)((nint)_this + 8));
 			return result;
 		}
 		
 		[return: MarshalAs(UnmanagedType.U2)]
-		internal static unsafe char WideCtypeWiden(dy* _this, sbyte _Byte)
+		internal static unsafe char WideCtypeWiden(ctype<char>* _this, sbyte _Byte)
 		{
-			char result = dwz(_this, _Byte);
+			char result = WideCtypeDoWiden(_this, _Byte);
 			return result;
 		}
 		
-		internal static unsafe sbyte WideCtypeNarrow(dy* _this, [MarshalAs(UnmanagedType.U2)] char _Ch, sbyte _Dflt)
+		internal static unsafe sbyte WideCtypeNarrow(ctype<char>* _this, [MarshalAs(UnmanagedType.U2)] char _Ch, sbyte _Dflt)
 		{
-			sbyte result = dxb(_this, _Ch, _Dflt);
+			sbyte result = WideCtypeDoNarrow(_this, _Ch, _Dflt);
 			return result;
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal static unsafe bool UShortCtypeIs(dz* _this, short _Maskval, ushort _Ch)
+		internal static unsafe bool UShortCtypeIs(ctype<ushort>* _this, short _Maskval, ushort _Ch)
 		{
 			int result;
 			if ((_Getwctype(unchecked((char)_Ch), (_Ctypevec*)((nint)_this + 8)) & _Maskval) != 0)
@@ -764,27 +764,27 @@ namespace test01_2011_03_25_serial_port2
 			return unchecked(result != 0);
 		}
 		
-		internal static unsafe ushort UShortCtypeToLower(dz* _this, ushort _Ch)
+		internal static unsafe ushort UShortCtypeToLower(ctype<ushort>* _this, ushort _Ch)
 		{
 			ushort result = _Towlower(unchecked((char)_Ch), (_Ctypevec*)((nint)_this + 8));
 			return result;
 		}
 		
-		internal static unsafe ushort UShortCtypeToUpper(dz* _this, ushort _Ch)
+		internal static unsafe ushort UShortCtypeToUpper(ctype<ushort>* _this, ushort _Ch)
 		{
 			ushort result = _Towupper(unchecked((char)_Ch), (_Ctypevec*)((nint)_this + 8));
 			return result;
 		}
 		
-		internal static unsafe ushort UShortCtypeWiden(dz* _this, sbyte _Byte)
+		internal static unsafe ushort UShortCtypeWiden(ctype<ushort>* _this, sbyte _Byte)
 		{
-			ushort result = dxl(_this, _Byte);
+			ushort result = UShortCtypeDoWiden(_this, _Byte);
 			return result;
 		}
 		
-		internal static unsafe sbyte UShortCtypeNarrow(dz* _this, ushort _Ch, sbyte _Dflt)
+		internal static unsafe sbyte UShortCtypeNarrow(ctype<ushort>* _this, ushort _Ch, sbyte _Dflt)
 		{
-			sbyte result = dxn(_this, _Ch, _Dflt);
+			sbyte result = UShortCtypeDoNarrow(_this, _Ch, _Dflt);
 			return result;
 		}
 		
@@ -880,7 +880,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe error_code* MakeErrorCode(error_code* _Result, std.io_errc.io_errc _Errno)
 		{
-			ErrorCodeConstruct(_Result, (int)_Errno, gok());
+			ErrorCodeConstruct(_Result, (int)_Errno, IostreamCategory());
 			error_code* result = _Result;
 			return result;
 		}
@@ -896,7 +896,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void IosClear(ios_base* _this, int _State)
 		{
-			dyl(_this, _State, false);
+			IosClear(_this, _State, false);
 		}
 		
 		internal static unsafe int IosRdstate(ios_base* _this)
@@ -961,12 +961,12 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void SentryDestruct(eb.sentry* _this)
 		{
-			eaq((eb._Sentry_base*)_this);
+			SentryBaseDestruct((eb._Sentry_base*)_this);
 		}
 		
 		internal static unsafe void BadWeakPtrDestruct(std.tr1.bad_weak_ptr* _this)
 		{
-			drh((exception*)_this);
+			ExceptionDestruct((exception*)_this);
 		}
 		
 		internal static unsafe void* RefCountGetDeleter(std.tr1._Ref_count_base* _this, type_info* _Type)
@@ -992,19 +992,19 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe Struct_CMDList* CmdListConstruct(Struct_CMDList* _this)
 		{
-			dzt((bc*)_this);
+			StringConstruct((basic_string<sbyte>*)_this);
 			return _this;
 		}
 		
 		internal static unsafe void CmdListDestruct(Struct_CMDList* _this)
 		{
-			dzu((bc*)_this);
+			StringDestruct((basic_string<sbyte>*)_this);
 		}
 		
 		internal static unsafe void StreamDestructVirtualBase(eg* _this)
 		{
-			ecy((eg*)((nint)_this + 96));
-			eag((ej*)((nint)_this + 96));
+			StreamDestruct((eg*)((nint)_this + 96));
+			BasicIosDestruct((basic_ios<sbyte>*)((nint)_this + 96));
 		}
 		
 		[STAThread]
@@ -1018,51 +1018,51 @@ namespace test01_2011_03_25_serial_port2
 			return result;
 		}
 		
-		internal static unsafe bc* StringConstruct(bc* _this, sbyte* _Ptr)
+		internal static unsafe basic_string<sbyte>* StringConstruct(basic_string<sbyte>* _this, sbyte* _Ptr)
 		{
-			bc* result = eel(_this, _Ptr);
+			basic_string<sbyte>* result = StringAssignFrom(_this, _Ptr);
 			return result;
 		}
 		
-		internal static unsafe bc* StringAssign(bc* _this, bc* _Right)
+		internal static unsafe basic_string<sbyte>* StringAssign(basic_string<sbyte>* _this, basic_string<sbyte>* _Right)
 		{
-			bc* result = eem(_this, _Right);
+			basic_string<sbyte>* result = StringAssignFrom(_this, _Right);
 			return result;
 		}
 		
-		internal static unsafe sbyte* StringCStr(bc* _this)
+		internal static unsafe sbyte* StringCStr(basic_string<sbyte>* _this)
 		{
-			sbyte* result = eeo(_this);
+			sbyte* result = StringPointer(_this);
 			return result;
 		}
 		
-		internal static unsafe uint StringSize(bc* _this)
+		internal static unsafe uint StringSize(basic_string<sbyte>* _this)
 		{
 			uint result = unchecked((uint)(*(int*)((nint)_this + 20)));
 			return result;
 		}
 		
-		internal static unsafe eh* TextConstruct(eh* _this)
+		internal static unsafe _Yarn<sbyte>* TextConstruct(_Yarn<sbyte>* _this)
 		{
 			*(int*)_this = 0;
 			*(sbyte*)((nint)_this + 4) = 0;
 			return _this;
 		}
 		
-		internal static unsafe eh* TextConstruct(eh* _this, sbyte* _Right)
+		internal static unsafe _Yarn<sbyte>* TextConstruct(_Yarn<sbyte>* _this, sbyte* _Right)
 		{
 			*(int*)_this = 0;
 			*(sbyte*)((nint)_this + 4) = 0;
-			eab(_this, _Right);
+			TextAssign(_this, _Right);
 			return _this;
 		}
 		
-		internal static unsafe void TextDestruct(eh* _this)
+		internal static unsafe void TextDestruct(_Yarn<sbyte>* _this)
 		{
-			eeu(_this);
+			TextTidy(_this);
 		}
 		
-		internal static unsafe sbyte* GetText(eh* _this)
+		internal static unsafe sbyte* GetText(_Yarn<sbyte>* _this)
 		{
 			sbyte* result;
 			if (*(int*)_this != 0)
@@ -1076,209 +1076,209 @@ namespace test01_2011_03_25_serial_port2
 			return result;
 		}
 		
-		internal static unsafe void StreamSetState(ej* _this, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+		internal static unsafe void StreamSetState(basic_ios<sbyte>* _this, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
 		{
 			if (_State != 0)
 			{
-				eev(_this, IosRdstate((ios_base*)_this) | _State, _Reraise);
+				StreamClear(_this, IosRdstate((ios_base*)_this) | _State, _Reraise);
 			}
 		}
 		
-		internal static unsafe ek* StreamRdbuf(ej* _this)
+		internal static unsafe basic_streambuf<sbyte>* StreamRdbuf(basic_ios<sbyte>* _this)
 		{
-			ek* result = (ek*)*(int*)((nint)_this + 56);
+			basic_streambuf<sbyte>* result = (basic_streambuf<sbyte>*)*(int*)((nint)_this + 56);
 			return result;
 		}
 		
-		internal static unsafe void CharBufLock(ek* _this)
+		internal static unsafe void CharBufLock(basic_streambuf<sbyte>* _this)
 		{
 			MutexLock((_Mutex*)((nint)_this + 4));
 		}
 		
-		internal static unsafe void CharBufUnlock(ek* _this)
+		internal static unsafe void CharBufUnlock(basic_streambuf<sbyte>* _this)
 		{
 			MutexUnlock((_Mutex*)((nint)_this + 4));
 		}
 		
-		internal static unsafe int CharBufOverflow(ek* _this, int _Meta)
+		internal static unsafe int CharBufOverflow(basic_streambuf<sbyte>* _this, int _Meta)
 		{
 			int result = CharEof();
 			return result;
 		}
 		
-		internal static unsafe int CharBufPbackfail(ek* _this, int _Meta)
+		internal static unsafe int CharBufPbackfail(basic_streambuf<sbyte>* _this, int _Meta)
 		{
 			int result = CharEof();
 			return result;
 		}
 		
-		internal static unsafe long CharBufShowmanyc(ek* _this)
+		internal static unsafe long CharBufShowmanyc(basic_streambuf<sbyte>* _this)
 		{
 			long result = 0L;
 			return result;
 		}
 		
-		internal static unsafe int CharBufUnderflow(ek* _this)
+		internal static unsafe int CharBufUnderflow(basic_streambuf<sbyte>* _this)
 		{
 			int result = CharEof();
 			return result;
 		}
 		
-		internal static unsafe er* CharBufSeekoff(ek* _this, er* _Result, long _Offset, int _Way, int _Mode)
+		internal static unsafe fpos* CharBufSeekoff(basic_streambuf<sbyte>* _this, fpos* _Result, long _Offset, int _Way, int _Mode)
 		{
-			egx(_Result, cax);
-			er* result = _Result;
+			FposConstruct(_Result, BadOffset);
+			fpos* result = _Result;
 			return result;
 		}
 		
-		internal static unsafe er* CharBufSeekpos(ek* _this, er* _Result, er _Position, int _Mode)
+		internal static unsafe fpos* CharBufSeekpos(basic_streambuf<sbyte>* _this, fpos* _Result, fpos _Position, int _Mode)
 		{
-			egx(_Result, cax);
-			er* result = _Result;
+			FposConstruct(_Result, BadOffset);
+			fpos* result = _Result;
 			return result;
 		}
 		
-		internal static unsafe ek* CharBufSetbuf(ek* _this, sbyte* _Buffer, long _Count)
+		internal static unsafe basic_streambuf<sbyte>* CharBufSetbuf(basic_streambuf<sbyte>* _this, sbyte* _Buffer, long _Count)
 		{
-			ek* result = _this;
+			basic_streambuf<sbyte>* result = _this;
 			return result;
 		}
 		
-		internal static unsafe int CharBufSync(ek* _this)
+		internal static unsafe int CharBufSync(basic_streambuf<sbyte>* _this)
 		{
 			int result = 0;
 			return result;
 		}
 		
-		internal static unsafe void CharBufImbue(ek* _this, locale* _Locale)
+		internal static unsafe void CharBufImbue(basic_streambuf<sbyte>* _this, locale* _Locale)
 		{
 		}
 		
-		internal static unsafe void WideBufLock(en* _this)
+		internal static unsafe void WideBufLock(basic_streambuf<char>* _this)
 		{
 			MutexLock((_Mutex*)((nint)_this + 4));
 		}
 		
-		internal static unsafe void WideBufUnlock(en* _this)
+		internal static unsafe void WideBufUnlock(basic_streambuf<char>* _this)
 		{
 			MutexUnlock((_Mutex*)((nint)_this + 4));
 		}
 		
-		internal static unsafe ushort WideBufOverflow(en* _this, ushort _Meta)
+		internal static unsafe ushort WideBufOverflow(basic_streambuf<char>* _this, ushort _Meta)
 		{
 			ushort result = WideEof();
 			return result;
 		}
 		
-		internal static unsafe ushort WideBufPbackfail(en* _this, ushort _Meta)
+		internal static unsafe ushort WideBufPbackfail(basic_streambuf<char>* _this, ushort _Meta)
 		{
 			ushort result = WideEof();
 			return result;
 		}
 		
-		internal static unsafe long WideBufShowmanyc(en* _this)
+		internal static unsafe long WideBufShowmanyc(basic_streambuf<char>* _this)
 		{
 			long result = 0L;
 			return result;
 		}
 		
-		internal static unsafe ushort WideBufUnderflow(en* _this)
+		internal static unsafe ushort WideBufUnderflow(basic_streambuf<char>* _this)
 		{
 			ushort result = WideEof();
 			return result;
 		}
 		
-		internal static unsafe er* WideBufSeekoff(en* _this, er* _Result, long _Offset, int _Way, int _Mode)
+		internal static unsafe fpos* WideBufSeekoff(basic_streambuf<char>* _this, fpos* _Result, long _Offset, int _Way, int _Mode)
 		{
-			egx(_Result, cax);
-			er* result = _Result;
+			FposConstruct(_Result, BadOffset);
+			fpos* result = _Result;
 			return result;
 		}
 		
-		internal static unsafe er* WideBufSeekpos(en* _this, er* _Result, er _Position, int _Mode)
+		internal static unsafe fpos* WideBufSeekpos(basic_streambuf<char>* _this, fpos* _Result, fpos _Position, int _Mode)
 		{
-			egx(_Result, cax);
-			er* result = _Result;
+			FposConstruct(_Result, BadOffset);
+			fpos* result = _Result;
 			return result;
 		}
 		
-		internal static unsafe en* WideBufSetbuf(en* _this, char* _Buffer, long _Count)
+		internal static unsafe basic_streambuf<char>* WideBufSetbuf(basic_streambuf<char>* _this, char* _Buffer, long _Count)
 		{
-			en* result = _this;
+			basic_streambuf<char>* result = _this;
 			return result;
 		}
 		
-		internal static unsafe int WideBufSync(en* _this)
+		internal static unsafe int WideBufSync(basic_streambuf<char>* _this)
 		{
 			int result = 0;
 			return result;
 		}
 		
-		internal static unsafe void WideBufImbue(en* _this, locale* _Locale)
+		internal static unsafe void WideBufImbue(basic_streambuf<char>* _this, locale* _Locale)
 		{
 		}
 		
-		internal static unsafe void UShortBufLock(eq* _this)
+		internal static unsafe void UShortBufLock(basic_streambuf<ushort>* _this)
 		{
 			MutexLock((_Mutex*)((nint)_this + 4));
 		}
 		
-		internal static unsafe void UShortBufUnlock(eq* _this)
+		internal static unsafe void UShortBufUnlock(basic_streambuf<ushort>* _this)
 		{
 			MutexUnlock((_Mutex*)((nint)_this + 4));
 		}
 		
-		internal static unsafe ushort UShortBufOverflow(eq* _this, ushort _Meta)
+		internal static unsafe ushort UShortBufOverflow(basic_streambuf<ushort>* _this, ushort _Meta)
 		{
 			ushort result = UShortEof();
 			return result;
 		}
 		
-		internal static unsafe ushort UShortBufPbackfail(eq* _this, ushort _Meta)
+		internal static unsafe ushort UShortBufPbackfail(basic_streambuf<ushort>* _this, ushort _Meta)
 		{
 			ushort result = UShortEof();
 			return result;
 		}
 		
-		internal static unsafe long UShortBufShowmanyc(eq* _this)
+		internal static unsafe long UShortBufShowmanyc(basic_streambuf<ushort>* _this)
 		{
 			long result = 0L;
 			return result;
 		}
 		
-		internal static unsafe ushort UShortBufUnderflow(eq* _this)
+		internal static unsafe ushort UShortBufUnderflow(basic_streambuf<ushort>* _this)
 		{
 			ushort result = UShortEof();
 			return result;
 		}
 		
-		internal static unsafe er* UShortBufSeekoff(eq* _this, er* _Result, long _Offset, int _Way, int _Mode)
+		internal static unsafe fpos* UShortBufSeekoff(basic_streambuf<ushort>* _this, fpos* _Result, long _Offset, int _Way, int _Mode)
 		{
-			egx(_Result, cax);
-			er* result = _Result;
+			FposConstruct(_Result, BadOffset);
+			fpos* result = _Result;
 			return result;
 		}
 		
-		internal static unsafe er* UShortBufSeekpos(eq* _this, er* _Result, er _Position, int _Mode)
+		internal static unsafe fpos* UShortBufSeekpos(basic_streambuf<ushort>* _this, fpos* _Result, fpos _Position, int _Mode)
 		{
-			egx(_Result, cax);
-			er* result = _Result;
+			FposConstruct(_Result, BadOffset);
+			fpos* result = _Result;
 			return result;
 		}
 		
-		internal static unsafe eq* UShortBufSetbuf(eq* _this, ushort* _Buffer, long _Count)
+		internal static unsafe basic_streambuf<ushort>* UShortBufSetbuf(basic_streambuf<ushort>* _this, ushort* _Buffer, long _Count)
 		{
-			eq* result = _this;
+			basic_streambuf<ushort>* result = _this;
 			return result;
 		}
 		
-		internal static unsafe int UShortBufSync(eq* _this)
+		internal static unsafe int UShortBufSync(basic_streambuf<ushort>* _this)
 		{
 			int result = 0;
 			return result;
 		}
 		
-		internal static unsafe void UShortBufImbue(eq* _this, locale* _Locale)
+		internal static unsafe void UShortBufImbue(basic_streambuf<ushort>* _this, locale* _Locale)
 		{
 		}
 		
@@ -1288,32 +1288,32 @@ namespace test01_2011_03_25_serial_port2
 			return result;
 		}
 		
-		internal static unsafe uint CmdVectorSize(et* _this)
+		internal static unsafe uint CmdVectorSize(vector<Struct_CMDList>* _this)
 		{
 			uint result = (uint)((*(int*)((nint)_this + 8) - *(int*)((nint)_this + 4)) / 36);
 			return result;
 		}
 		
-		internal static unsafe void CmdVectorPushBack(et* _this, Struct_CMDList* _Val)
+		internal static unsafe void CmdVectorPushBack(vector<Struct_CMDList>* _this, Struct_CMDList* _Val)
 		{
-			if (egn(_this, ejs(_Val)))
+			if (CmdVectorInside(_this, AddressOf(_Val)))
 			{
-				uint _Idx = (uint)(int)(((nint)ejs(_Val) - *(int*)((nint)_this + 4)) / 36);
+				uint _Idx = (uint)(int)(((nint)AddressOf(_Val) - *(int*)((nint)_this + 4)) / 36);
 				if (*(int*)((nint)_this + 8) == *(int*)((nint)_this + 12))
 				{
-					ego(_this, 1u);
+					CmdVectorReserve(_this, 1u);
 				}
-				egq(_this, *(int*)((nint)_this + 8), *(int*)((nint)_this + 8));
-				ejt((fe*)((nint)_this + 16), *(int*)((nint)_this + 8), *(int*)((nint)_this + 4) + (int)(_Idx * 36u));
+				CmdVectorOrphanRange(_this, *(int*)((nint)_this + 8), *(int*)((nint)_this + 8));
+				CmdAllocatorConstruct((allocator<Struct_CMDList>*)((nint)_this + 16), *(int*)((nint)_this + 8), *(int*)((nint)_this + 4) + (int)(_Idx * 36u));
 				*(int*)((nint)_this + 8) = *(int*)((nint)_this + 8) + 36;
 				return;
 			}
 			if (*(int*)((nint)_this + 8) == *(int*)((nint)_this + 12))
 			{
-				ego(_this, 1u);
+				CmdVectorReserve(_this, 1u);
 			}
-			egq(_this, *(int*)((nint)_this + 8), *(int*)((nint)_this + 8));
-			eju((fe*)((nint)_this + 16), *(int*)((nint)_this + 8), _Val);
+			CmdVectorOrphanRange(_this, *(int*)((nint)_this + 8), *(int*)((nint)_this + 8));
+			CmdAllocatorConstruct((allocator<Struct_CMDList>*)((nint)_this + 16), *(int*)((nint)_this + 8), _Val);
 			*(int*)((nint)_this + 8) = *(int*)((nint)_this + 8) + 36;
 		}
 		
