@@ -147,7 +147,7 @@ namespace test01_2011_03_25_serial_port2
         internal static error_category* IostreamCategory() { if (G_Iostream_Category == null) G_Iostream_Category = malloc(4u); return (error_category*)G_Iostream_Category; }
 
         // ---- streams and strings ----
-        internal static void IosClear(ios_base* _this, int _State, bool _Reraise) { *(int*)((nint)((nint)_this + 8) + 4) = _State; }
+        internal static void IosClear(ios_base* _this, int _State, bool _Reraise) { *(int*)((nint)_this + 8 + 4) = _State; }
         internal static void StreamClear(basic_ios<sbyte>* _this, int _State, bool _Reraise) { IosClear((ios_base*)_this, _State, _Reraise); }
         internal static void SentryBaseDestruct(eb._Sentry_base* _this) { }
         internal static void StreamDestruct(eg* _this) { }

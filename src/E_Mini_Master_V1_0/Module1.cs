@@ -126,7 +126,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void ExceptionCopyString(exception* _this, sbyte* _S)
 		{
-			if (_S != (sbyte*)null)
+			if (_S != null)
 			{
 				uint size = strlen(_S) + 1u;
 				*(int*)((nint)_this + 4) = (int)malloc(size);
@@ -153,10 +153,9 @@ namespace test01_2011_03_25_serial_port2
 			BadAllocDestruct((bad_alloc*)_this);
 		}
 		
-		[SpecialName]
 		internal static unsafe _Exception_ptr* ExceptionPtrCopy(_Exception_ptr* _this, _Exception_ptr* _Rhs)
 		{
-			__ExceptionPtrCopy((void*)_this, (void*)_Rhs);
+			__ExceptionPtrCopy(_this, _Rhs);
 			return _this;
 		}
 		
@@ -172,13 +171,13 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe char* wmemcpy(char* _S1, char* _S2, uint _N)
 		{
-			char* result = (char*)memcpy((void*)_S1, (void*)_S2, _N * 2u);
+			char* result = (char*)memcpy(_S1, _S2, _N * 2u);
 			return result;
 		}
 		
 		internal static unsafe char* wmemmove(char* _S1, char* _S2, uint _N)
 		{
-			char* result = (char*)memmove((void*)_S1, (void*)_S2, _N * 2u);
+			char* result = (char*)memmove(_S1, _S2, _N * 2u);
 			return result;
 		}
 		
@@ -229,7 +228,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static ushort WideEof()
 		{
-			return unchecked((ushort)65535);
+			return ushort.MaxValue;
 		}
 		
 		internal static unsafe ushort* UShortCopy(ushort* _First1, ushort* _First2, uint _Count)
@@ -267,12 +266,12 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static ushort UShortEof()
 		{
-			return unchecked((ushort)65535);
+			return ushort.MaxValue;
 		}
 		
 		internal static unsafe int CharCompare(sbyte* _First1, sbyte* _First2, uint _Count)
 		{
-			int result = memcmp((void*)_First1, (void*)_First2, _Count);
+			int result = memcmp(_First1, _First2, _Count);
 			return result;
 		}
 		
@@ -284,19 +283,19 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe sbyte* CharCopy(sbyte* _First1, sbyte* _First2, uint _Count)
 		{
-			sbyte* result = (sbyte*)memcpy((void*)_First1, (void*)_First2, _Count);
+			sbyte* result = (sbyte*)memcpy(_First1, _First2, _Count);
 			return result;
 		}
 		
 		internal static unsafe sbyte* CharMove(sbyte* _First1, sbyte* _First2, uint _Count)
 		{
-			sbyte* result = (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+			sbyte* result = (sbyte*)memmove(_First1, _First2, _Count);
 			return result;
 		}
 		
 		internal static unsafe sbyte* CharAssign(sbyte* _First, uint _Count, sbyte _Ch)
 		{
-			sbyte* result = (sbyte*)memset((void*)_First, (int)_Ch, _Count);
+			sbyte* result = (sbyte*)memset(_First, _Ch, _Count);
 			return result;
 		}
 		
@@ -388,7 +387,6 @@ namespace test01_2011_03_25_serial_port2
 			return _this;
 		}
 		
-		[SpecialName]
 		internal static unsafe _Container_base12* ContainerBaseConstruct(_Container_base12* _this, _Container_base12* _Right)
 		{
 			*(int*)_this = 0;
@@ -405,7 +403,7 @@ namespace test01_2011_03_25_serial_port2
 			_Iterator_base12** result;
 			if (*(int*)_this == 0)
 			{
-				result = (_Iterator_base12**)null;
+				result = null;
 			}
 			else
 			{
@@ -421,7 +419,6 @@ namespace test01_2011_03_25_serial_port2
 			return _this;
 		}
 		
-		[SpecialName]
 		internal static unsafe _Iterator_base12* IteratorBaseConstruct(_Iterator_base12* _this, _Iterator_base12* _Right)
 		{
 			*(int*)_this = 0;
@@ -441,7 +438,6 @@ namespace test01_2011_03_25_serial_port2
 			return result;
 		}
 		
-		[SpecialName]
 		internal static unsafe du* EmptyAssign(du* _this, du* _Right)
 		{
 			return _this;
@@ -492,7 +488,6 @@ namespace test01_2011_03_25_serial_port2
 			RuntimeErrorDestruct((runtime_error*)_this);
 		}
 		
-		[SpecialName]
 		internal static unsafe _Timevec* TimevecConstruct(_Timevec* _this, _Timevec* _Right)
 		{
 			TimevecAssign(_this, _Right);
@@ -597,7 +592,6 @@ namespace test01_2011_03_25_serial_port2
 			FacetDelete((locale.facet*)plex);
 		}
 		
-		[SpecialName]
 		internal static unsafe locale* LocaleConstruct(locale* _this, locale* _Right)
 		{
 			*(int*)_this = *(int*)_Right;
@@ -901,7 +895,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe int IosRdstate(ios_base* _this)
 		{
-			int result = *(int*)((nint)((nint)_this + 8) + 4);
+			int result = *(int*)((nint)_this + 8 + 4);
 			return result;
 		}
 		
@@ -971,7 +965,7 @@ namespace test01_2011_03_25_serial_port2
 		
 		internal static unsafe void* RefCountGetDeleter(std.tr1._Ref_count_base* _this, type_info* _Type)
 		{
-			void* result = (void*)null;
+			void* result = null;
 			return result;
 		}
 		
@@ -1317,7 +1311,6 @@ namespace test01_2011_03_25_serial_port2
 			*(int*)((nint)_this + 8) = *(int*)((nint)_this + 8) + 36;
 		}
 		
-		//==================== own code: start, settings and command list =================
 		internal static uint G_Timer_Tick;
 		
 		internal static uint G_Cmd_Pointer;
